@@ -150,7 +150,7 @@ namespace FreeCDRipper
                                 // bytes gives 300 s, which is shown as "5:00". The integer
                                 // division drops any partial second.
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
-                                string trackName = string.Empty;
+                                string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
@@ -262,7 +262,7 @@ namespace FreeCDRipper
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
-                                string trackName = string.Empty;
+                                string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
@@ -363,7 +363,7 @@ namespace FreeCDRipper
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
-                                string trackName = string.Empty;
+                                string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
@@ -447,7 +447,7 @@ namespace FreeCDRipper
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
-                                string trackName = string.Empty;
+                                string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
@@ -724,7 +724,7 @@ namespace FreeCDRipper
                                 {
                                     uint trackSize = m_Drive.TrackSize(i);
                                     uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
-                                    string trackName = string.Empty;
+                                    string trackName = "Audio Track " + i.ToString();
                                     foreach (DriveInfo di in DriveInfo.GetDrives())
                                     {
                                         if (di.Name[0] == comboBoxDrives.Text[0])

@@ -1,0 +1,31 @@
+// Stand-in for a CD audio player (DeviceController.CDDevice). It makes no sound: it keeps the drive
+// and track it was given and reports "Playing" from Play() until Stop() or Closing().
+namespace DeviceController
+{
+    public class CDDevice
+    {
+        public int CurrentTrack { get; set; }
+
+        public string Status { get; private set; } = "Stopped";
+
+        public void ChangeDrive(int index)
+        {
+            // The stand-in has a single drive, so every index names it.
+        }
+
+        public void Play()
+        {
+            Status = "Playing";
+        }
+
+        public void Stop()
+        {
+            Status = "Stopped";
+        }
+
+        public void Closing()
+        {
+            Status = "Closed";
+        }
+    }
+}
