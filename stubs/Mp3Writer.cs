@@ -23,8 +23,7 @@ namespace Yeti.MMedia.Mp3
         private const int SamplesPerWrite = 1152 * 4;
         private readonly Stream output;
         private readonly int blockAlign;
-        private IntPtr lame;
-        private byte[] mp3 = new byte[SamplesPerWrite * 5 / 4 + 7200];
+        private readonly IntPtr lame;
 
         public Mp3Writer(Stream output, Mp3WriterConfig config)
         {
@@ -50,8 +49,7 @@ namespace Yeti.MMedia.Mp3
             int samples = count / blockAlign;
             short[] pcm = new short[count / 2];
             Buffer.BlockCopy(buffer, index, pcm, 0, pcm.Length * 2);
-            if (mp3.Length < samples * 5 / 4 + 7200)
-                mp3 = new byte[samples * 5 / 4 + 7200];
+            byte[] mp3 = new byte[samples * 5 / 4 + 7200];
             int encoded = lame_encode_buffer_interleaved(lame, pcm, samples, mp3, mp3.Length);
             if (encoded < 0)
                 throw new IOException("MP3 encoding failed (" + encoded + ")");
@@ -61,11 +59,9 @@ namespace Yeti.MMedia.Mp3
         /// <summary>Flushes the encoder and closes the stream.</summary>
         public void Close()
         {
-            if (lame == IntPtr.Zero)
-                return;
+            byte[] mp3 = new byte[7200];
             int encoded = lame_encode_flush(lame, mp3, mp3.Length);
             lame_close(lame);
-            lame = IntPtr.Zero;
             if (encoded > 0)
                 output.Write(mp3, 0, encoded);
             output.Close();
