@@ -1,5 +1,5 @@
-// Stand-in for a CD audio player (DeviceController.CDDevice). It makes no sound: it keeps the drive
-// and track it was given and reports "Playing" from Play() until Stop() or Closing().
+// Stand-in for a CD audio player (DeviceController.CDDevice). It makes no sound: it keeps the track
+// it was given and reports "Playing" from Play() until Stop() or Closing().
 namespace DeviceController
 {
     public class CDDevice

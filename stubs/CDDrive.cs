@@ -85,7 +85,7 @@ namespace DeviceController
 
         public bool Refresh()
         {
-            tracks = IsCDReady() ? Directory.GetFiles(disc).OrderBy(f => f, StringComparer.Ordinal).ToArray() : new string[0];
+            tracks = Directory.Exists(disc ?? "") ? Directory.GetFiles(disc).OrderBy(f => f, StringComparer.Ordinal).ToArray() : new string[0];
             return tracks.Length > 0;
         }
 
