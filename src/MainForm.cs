@@ -930,8 +930,8 @@ namespace FreeCDRipper
                 MessageBox.Show("Please select Audio track to play");
             else
             {
-                // The player uses 1-based track numbers, so list index 0 maps to track 1.
-                CDAudioObject.CurrentTrack = listViewTracks.SelectedIndices[0] + 1;
+                // The player uses the CD track number, which column 0 of the selected row holds.
+                CDAudioObject.CurrentTrack = Convert.ToInt32(listViewTracks.SelectedItems[0].SubItems[0].Text);
                 // The label holds the toggle state. "Play" means the next click shows Pause, and
                 // the reverse. Play() is called in both cases.
                 if (laPlay.Text == "Play")

@@ -1,5 +1,5 @@
 // Stand-in for a CD audio player (DeviceController.CDDevice). It makes no sound: it keeps the track
-// it was given and reports "Playing" from Play() until Stop() or Closing().
+// it was given; Play() reports "Playing", or "Paused" when it was playing, until Stop() or Closing().
 namespace DeviceController
 {
     public class CDDevice
@@ -15,7 +15,7 @@ namespace DeviceController
 
         public void Play()
         {
-            Status = "Playing";
+            Status = Status == "Playing" ? "Paused" : "Playing";
         }
 
         public void Stop()

@@ -90,18 +90,26 @@ namespace FreeCDRipper.Tests
         }
 
         [Fact]
-        public void PlayPlaysTheSelectedTrackAndStopStopsIt()
+        public void PlayPlaysTheSelectedRowsTrackPauseAndStopStopIt()
         {
-            string disc, outDir;
-            MainForm form = StartWithOneTrack(out disc, out outDir);
+            string disc = Ui.TempDir();
+            File.WriteAllText(Path.Combine(disc, "01 data.bin"), "data");
+            Ui.Track(Path.Combine(disc, "02 a.wav"), 1);
+            Ui.Track(Path.Combine(disc, "03 b.wav"), 1);
+            MainForm form = Ui.Start(disc, Ui.TempDir());
             CDDevice player = form.Get<CDDevice>("CDAudioObject");
-            Select(form, 0);
+            Select(form, 1);
 
             form.Call("paPlay_Click");
             Assert.Equal("Pause", form.Get<Label>("laPlay").Text);
-            Assert.Equal(1, player.CurrentTrack);
+            Assert.Equal(3, player.CurrentTrack);
             Assert.Equal("Playing", player.Status.ToString());
 
+            form.Call("paPlay_Click");
+            Assert.Equal("Play", form.Get<Label>("laPlay").Text);
+            Assert.Equal("Paused", player.Status.ToString());
+
+            form.Call("paPlay_Click");
             form.Call("paStop_Click");
             Assert.Equal("Play", form.Get<Label>("laPlay").Text);
             Assert.NotEqual("Playing", player.Status.ToString());
