@@ -10,7 +10,7 @@ namespace DeviceController
 
         public void ChangeDrive(int index)
         {
-            // The stand-in has a single drive, so every index names it.
+            // The stand-in player makes no sound, so the drive it plays from changes nothing it reports.
         }
 
         public void Play()

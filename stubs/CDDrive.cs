@@ -1,7 +1,8 @@
-// Stand-in for a CD drive (DeviceController.CDDrive). It has one drive, letter D, whose disc is
-// the folder named by the environment variable CD_DISC: the folder's files in name order are the
-// tracks, a .wav file an audio track and any other file a data track. No folder, or an empty one,
-// is no disc. Only the members that MainForm calls are here.
+// Stand-in for CD drives (DeviceController.CDDrive). The environment variable CD_DISC names one
+// folder per drive, separated by Path.PathSeparator; they are drives D, E, F... in that order, and
+// each folder is the disc in its drive: the folder's files in name order are the tracks, a .wav
+// file an audio track and any other file a data track. No folder, or an empty one, is no disc.
+// Only the members that MainForm calls are here.
 using System;
 using System.IO;
 using System.Linq;
@@ -41,7 +42,7 @@ namespace DeviceController
     public class CDDrive
     {
         private const int ChunkSize = 2352 * 16;
-        private readonly string disc = Environment.GetEnvironmentVariable("CD_DISC");
+        private string disc;
         private string[] tracks = new string[0];
         private Timer watcher;
         private bool inserted;
@@ -52,17 +53,24 @@ namespace DeviceController
 
         public static char[] GetCDDriveLetters()
         {
-            return new[] { 'D' };
+            return Discs().Select((folder, index) => (char)('D' + index)).ToArray();
+        }
+
+        private static string[] Discs()
+        {
+            return (Environment.GetEnvironmentVariable("CD_DISC") ?? "").Split(Path.PathSeparator);
         }
 
         public bool Open(char drive)
         {
-            if (drive != 'D')
+            string[] discs = Discs();
+            if (drive < 'D' || drive - 'D' >= discs.Length)
                 return false;
+            disc = discs[drive - 'D'];
+            inserted = IsCDReady();
             if (watcher == null)
             {
-                // The disc folder is watched on the UI thread, as a drive's notifications would be.
-                inserted = IsCDReady();
+                // The opened drive's folder is watched on the UI thread, as a drive's notifications would be.
                 watcher = new Timer { Interval = 500 };
                 watcher.Tick += delegate
                 {

@@ -75,6 +75,23 @@ namespace FreeCDRipper.Tests
         }
 
         [Fact]
+        public void ChoosingAnotherDriveListsItsDisc()
+        {
+            string first = Ui.TempDir(), second = Ui.TempDir();
+            Ui.Track(Path.Combine(first, "01 a.wav"), 1);
+            File.WriteAllText(Path.Combine(second, "01 data.bin"), "data");
+            Ui.Track(Path.Combine(second, "02 b.wav"), 2);
+            MainForm form = Ui.Start(first + Path.PathSeparator + second, Ui.TempDir());
+            ComboBox drives = form.Get<ComboBox>("comboBoxDrives");
+            Assert.Equal(2, drives.Items.Count);
+
+            Assert.Empty(Ui.Dialogs(() => drives.SelectedIndex = 1));
+
+            Assert.StartsWith("E:", drives.Text);
+            Assert.Equal(new[] { new[] { "2", "Audio Track 2", "0.34 MB", "0:02", "Waiting" } }, form.Rows());
+        }
+
+        [Fact]
         public void EjectStopsPlaybackAndClearsTheList()
         {
             string disc, outDir;
