@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceController;
-using NAudio.Wave;
 using Xunit;
 
 namespace FreeCDRipper.Tests
