@@ -501,8 +501,8 @@ namespace FreeCDRipper
                 outputDir = dialog.SelectedPath;
                 txtOutDir.Text = outputDir;
                 // This writes the same single-element layout that MainForm_Load reads through
-                // DocumentElement.InnerText.
-                File.WriteAllText("Config.xml", "<Directory>" + outputDir + "</Directory>");
+                // DocumentElement.InnerText, with the folder's XML characters escaped.
+                File.WriteAllText("Config.xml", "<Directory>" + System.Security.SecurityElement.Escape(outputDir) + "</Directory>");
             }
         }
 

@@ -160,13 +160,16 @@ namespace FreeCDRipper.Tests
         {
             string disc, outDir;
             MainForm form = StartWithOneTrack(out disc, out outDir);
-            string chosen = Ui.TempDir();
+            string chosen = Path.Combine(Ui.TempDir(), "R&B <mix>");
+            Directory.CreateDirectory(chosen);
 
             Ui.Dialogs(() => form.Call("btnChange_Click"), dialog =>
                 ((FolderBrowserDialog)dialog.GetType().GetField("owner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).SelectedPath = chosen);
 
             Assert.Equal(chosen, form.Get<TextBox>("txtOutDir").Text);
-            Assert.Equal("<Directory>" + chosen + "</Directory>", File.ReadAllText("Config.xml"));
+            System.Xml.XmlDocument config = new System.Xml.XmlDocument();
+            config.Load("Config.xml");
+            Assert.Equal(chosen, config.DocumentElement.InnerText);
         }
     }
 }
