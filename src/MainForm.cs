@@ -128,9 +128,9 @@ namespace FreeCDRipper
                 comboBoxDrives.SelectedIndex = 0;
             }
 
-            // This opens the drive whose letter leads the selected entry. It needs at least one
-            // entry in the combo box, because Text[0] is read from it.
-            if (m_Drive.Open(comboBoxDrives.Text[0]))
+            // This opens the drive whose letter leads the selected entry. With no entry, as on a
+            // machine with no CD drive, nothing is opened and the message below is shown.
+            if (comboBoxDrives.Items.Count > 0 && m_Drive.Open(comboBoxDrives.Text[0]))
             {
                 if (m_Drive.IsCDReady())
                 {
@@ -349,7 +349,7 @@ namespace FreeCDRipper
                 comboBoxDrives.SelectedIndex = 0;
             }
 
-            if (m_Drive.Open(comboBoxDrives.Text[0]))
+            if (comboBoxDrives.Items.Count > 0 && m_Drive.Open(comboBoxDrives.Text[0]))
             {
                 if (m_Drive.IsCDReady())
                 {
@@ -433,7 +433,7 @@ namespace FreeCDRipper
                 comboBoxDrives.SelectedIndex = 0;
             }
 
-            if (m_Drive.Open(comboBoxDrives.Text[0]))
+            if (comboBoxDrives.Items.Count > 0 && m_Drive.Open(comboBoxDrives.Text[0]))
             {
                 if (m_Drive.IsCDReady())
                 {

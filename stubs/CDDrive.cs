@@ -2,6 +2,7 @@
 // folder per drive, separated by Path.PathSeparator; they are drives D, E, F... in that order, and
 // each folder is the disc in its drive: the folder's files in name order are the tracks, a .wav
 // file an audio track and any other file a data track. No folder, or an empty one, is no disc.
+// With CD_DISC unset the machine has no CD drive.
 // Only the members that MainForm calls are here.
 using System;
 using System.IO;
@@ -58,7 +59,8 @@ namespace DeviceController
 
         private static string[] Discs()
         {
-            return (Environment.GetEnvironmentVariable("CD_DISC") ?? "").Split(Path.PathSeparator);
+            string discs = Environment.GetEnvironmentVariable("CD_DISC");
+            return discs == null ? new string[0] : discs.Split(Path.PathSeparator);
         }
 
         public bool Open(char drive)

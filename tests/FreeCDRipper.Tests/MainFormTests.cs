@@ -171,5 +171,16 @@ namespace FreeCDRipper.Tests
             config.Load("Config.xml");
             Assert.Equal(chosen, config.DocumentElement.InnerText);
         }
+
+        [Fact]
+        public void StartAndRefreshWithNoCdDriveSayNoDriveOpens()
+        {
+            MainForm form = null;
+            List<string> messages = Ui.Dialogs(() => form = Ui.Start(null, Ui.TempDir()));
+            messages.AddRange(Ui.Dialogs(() => form.Call("paRefresh_Click")));
+
+            Assert.Equal(new[] { "CD drive could not be opened", "CD drive could not be opened" }, messages);
+            Assert.Empty(form.Get<ComboBox>("comboBoxDrives").Items);
+        }
     }
 }
