@@ -919,6 +919,9 @@ namespace FreeCDRipper
 
         private void listViewTracks_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Moving to another row first raises this with no row selected; that call does nothing.
+            if (listViewTracks.SelectedIndices.Count == 0)
+                return;
             stop();
             play();
         }
