@@ -33,6 +33,7 @@ namespace FreeCDRipper
         static string outputDir;
         private WaveWriter m_Writer = null;
         private Mp3WriterConfig m_Config = null;
+        private ToolTip ripTip = new ToolTip();
 
         /// <summary>
         /// This is the main window. It lists the audio tracks on the selected CD drive, plays and
@@ -155,12 +156,14 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady)
+                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
                                         {
-                                            // The track name is the name of the (i-1)th file in
-                                            // the disc root, cut at its first dot. This relies on
-                                            // the root listing order matching the track order.
-                                            trackName = di.RootDirectory.GetFiles()[i - 1].Name.Split('.')[0];
+                                            // The track name is the name of the (i-1)th track
+                                            // (.cda) file in the disc root, cut at its first dot.
+                                            // This relies on the root listing order matching the
+                                            // track order. A root without that many track files,
+                                            // as on a mixed-mode disc, keeps "Audio Track i".
+                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -267,9 +270,9 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady)
+                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
                                         {
-                                            trackName = di.RootDirectory.GetFiles()[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -368,9 +371,9 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady)
+                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
                                         {
-                                            trackName = di.RootDirectory.GetFiles()[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -452,9 +455,9 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady)
+                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
                                         {
-                                            trackName = di.RootDirectory.GetFiles()[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -729,9 +732,9 @@ namespace FreeCDRipper
                                     {
                                         if (di.Name[0] == comboBoxDrives.Text[0])
                                         {
-                                            if (di.IsReady)
+                                            if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
                                             {
-                                                trackName = di.RootDirectory.GetFiles()[i - 1].Name.Split('.')[0];
+                                                trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
                                             }
                                             else
                                                 trackName = "Audio Track " + i.ToString();
@@ -798,9 +801,9 @@ namespace FreeCDRipper
 
         private void btnRip_MouseHover(object sender, EventArgs e)
         {
-            // Each hover creates a new ToolTip with the same text that MainForm_Load already set.
-            ToolTip tip = new ToolTip();
-            tip.SetToolTip(this.btnRip, "Convert Selected Tracks to desired Audio format");
+            // Each hover sets again the text that MainForm_Load already set, on the one ToolTip that
+            // the form keeps.
+            ripTip.SetToolTip(this.btnRip, "Convert Selected Tracks to desired Audio format");
         }
 
         private void WAVtoMP3(string fileName)
@@ -1066,9 +1069,15 @@ namespace FreeCDRipper
                     }
                 }
                 MediaFoundationEncodeViewModel encoder = new MediaFoundationEncodeViewModel(format);
-                encoder.SelectInputFile(fileName);
-                encoder.Encode();
-                encoder.Dispose();
+                try
+                {
+                    encoder.SelectInputFile(fileName);
+                    encoder.Encode();
+                }
+                finally
+                {
+                    encoder.Dispose();
+                }
                 // File.Move fails if MP4fileName was not produced. That case lands in the catch
                 // block below.
                 if(format == 2)
