@@ -143,7 +143,7 @@ namespace FreeCDRipper
                         {
                             // Only audio tracks are listed. Data tracks are skipped, so TrackNo
                             // can jump, but it always holds the real CD track number.
-                            if ((m_Drive.IsAudioTrack(i) ? "audio" : "data") == "audio")
+                            if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 // CD audio is 44100 samples per second, 2 channels and 2 bytes per
@@ -261,7 +261,7 @@ namespace FreeCDRipper
                         int numTracks = m_Drive.GetNumTracks();
                         for (int i = 1; i <= numTracks; ++i)
                         {
-                            if ((m_Drive.IsAudioTrack(i) ? "audio" : "data") == "audio")
+                            if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
@@ -362,7 +362,7 @@ namespace FreeCDRipper
                         int numTracks = m_Drive.GetNumTracks();
                         for (int i = 1; i <= numTracks; ++i)
                         {
-                            if ((m_Drive.IsAudioTrack(i) ? "audio" : "data") == "audio")
+                            if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
@@ -446,7 +446,7 @@ namespace FreeCDRipper
                         int numTracks = m_Drive.GetNumTracks();
                         for (int i = 1; i <= numTracks; ++i)
                         {
-                            if ((m_Drive.IsAudioTrack(i) ? "audio" : "data") == "audio")
+                            if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
                                 uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
@@ -723,7 +723,7 @@ namespace FreeCDRipper
                             int numTracks = m_Drive.GetNumTracks();
                             for (int i = 1; i <= numTracks; ++i)
                             {
-                                if ((m_Drive.IsAudioTrack(i) ? "audio" : "data") == "audio")
+                                if (m_Drive.IsAudioTrack(i))
                                 {
                                     uint trackSize = m_Drive.TrackSize(i);
                                     uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
