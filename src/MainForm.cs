@@ -652,8 +652,8 @@ namespace FreeCDRipper
                     while (File.Exists(filename))
                     {
                         Thread.Sleep(200);
-                        if (Convert.ToInt32(progressBar1.Value) < 100)
-                            progressBar1.Value = Convert.ToInt32(progressBar1.Value) + 1;
+                        if (progressBar1.Value < 100)
+                            progressBar1.Value = progressBar1.Value + 1;
                         laProgress.Text = progressBar1.Value.ToString() + " %";                        
                         Application.DoEvents();
                     }
@@ -668,8 +668,8 @@ namespace FreeCDRipper
                     while (File.Exists(filename))
                     {
                         Thread.Sleep(200);
-                        if (Convert.ToInt32(progressBar1.Value) < 100)
-                            progressBar1.Value = Convert.ToInt32(progressBar1.Value) + 1;
+                        if (progressBar1.Value < 100)
+                            progressBar1.Value = progressBar1.Value + 1;
                         laProgress.Text = progressBar1.Value.ToString() + " %";
                         Application.DoEvents();
                     }
@@ -684,8 +684,8 @@ namespace FreeCDRipper
                     while (File.Exists(filename))
                     {
                         Thread.Sleep(200);
-                        if (Convert.ToInt32(progressBar1.Value) < 100)
-                            progressBar1.Value = Convert.ToInt32(progressBar1.Value) + 1;
+                        if (progressBar1.Value < 100)
+                            progressBar1.Value = progressBar1.Value + 1;
                         laProgress.Text = progressBar1.Value.ToString() + " %";                        
                         Application.DoEvents();
                     }
