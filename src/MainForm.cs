@@ -150,7 +150,7 @@ namespace FreeCDRipper
                                 // sample, so 176400 bytes make one second. For example, 52,920,000
                                 // bytes gives 300 s, which is shown as "5:00". The integer
                                 // division drops any partial second.
-                                uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
+                                uint trackDuration = trackSize / (44100 * 2 * 2);
                                 string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
@@ -264,7 +264,7 @@ namespace FreeCDRipper
                             if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
-                                uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
+                                uint trackDuration = trackSize / (44100 * 2 * 2);
                                 string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
@@ -365,7 +365,7 @@ namespace FreeCDRipper
                             if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
-                                uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
+                                uint trackDuration = trackSize / (44100 * 2 * 2);
                                 string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
@@ -449,7 +449,7 @@ namespace FreeCDRipper
                             if (m_Drive.IsAudioTrack(i))
                             {
                                 uint trackSize = m_Drive.TrackSize(i);
-                                uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
+                                uint trackDuration = trackSize / (44100 * 2 * 2);
                                 string trackName = "Audio Track " + i.ToString();
                                 foreach (DriveInfo di in DriveInfo.GetDrives())
                                 {
@@ -515,7 +515,7 @@ namespace FreeCDRipper
             // 52,920,000 bytes gives 50.
             ulong progress = ea.BytesRead * 100 / ea.Bytes2Read;
             progressBar1.Value = (int)progress;
-            laProgress.Text = (progress.ToString()) + "%";
+            laProgress.Text = progress.ToString() + "%";
             // Pumping messages here keeps the form responsive during the synchronous ReadTrack
             // call, which runs on the UI thread.
             Application.DoEvents();
@@ -601,7 +601,7 @@ namespace FreeCDRipper
                                     TimeSpan ts = DateTime.Now - start;
                                     // This is read speed relative to real time. For example,
                                     // 52,920,000 bytes read in 30 s at 176400 bytes/s gives 10.
-                                    double speedup = (double)m_Drive.TrackSize(selectedTrack) / ts.TotalSeconds / fmt.nAvgBytesPerSec;
+                                    double speedup = m_Drive.TrackSize(selectedTrack) / ts.TotalSeconds / fmt.nAvgBytesPerSec;
                                 }
                                 else
                                 {
@@ -726,7 +726,7 @@ namespace FreeCDRipper
                                 if (m_Drive.IsAudioTrack(i))
                                 {
                                     uint trackSize = m_Drive.TrackSize(i);
-                                    uint trackDuration = trackSize / ((uint)44100 * 2 * 2);
+                                    uint trackDuration = trackSize / (44100 * 2 * 2);
                                     string trackName = "Audio Track " + i.ToString();
                                     foreach (DriveInfo di in DriveInfo.GetDrives())
                                     {
@@ -932,7 +932,7 @@ namespace FreeCDRipper
         private void play()
         {
             // Play needs a selected row. With none, a message is shown and nothing changes.
-            if (!(listViewTracks.SelectedIndices.Count > 0))
+            if (listViewTracks.SelectedIndices.Count == 0)
                 MessageBox.Show("Please select Audio track to play");
             else
             {
