@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Yeti.MMedia;
@@ -156,14 +157,14 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
+                                        if (di.IsReady)
                                         {
                                             // The track name is the name of the (i-1)th track
                                             // (.cda) file in the disc root, cut at its first dot.
                                             // This relies on the root listing order matching the
                                             // track order. A root without that many track files,
                                             // as on a mixed-mode disc, keeps "Audio Track i".
-                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda").ElementAtOrDefault(i - 1)?.Name.Split('.')[0] ?? "Audio Track " + i.ToString();
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -270,9 +271,9 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
+                                        if (di.IsReady)
                                         {
-                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda").ElementAtOrDefault(i - 1)?.Name.Split('.')[0] ?? "Audio Track " + i.ToString();
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -371,9 +372,9 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
+                                        if (di.IsReady)
                                         {
-                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda").ElementAtOrDefault(i - 1)?.Name.Split('.')[0] ?? "Audio Track " + i.ToString();
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -455,9 +456,9 @@ namespace FreeCDRipper
                                 {
                                     if (di.Name[0] == comboBoxDrives.Text[0])
                                     {
-                                        if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
+                                        if (di.IsReady)
                                         {
-                                            trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
+                                            trackName = di.RootDirectory.GetFiles("*.cda").ElementAtOrDefault(i - 1)?.Name.Split('.')[0] ?? "Audio Track " + i.ToString();
                                         }
                                         else
                                             trackName = "Audio Track " + i.ToString();
@@ -732,9 +733,9 @@ namespace FreeCDRipper
                                     {
                                         if (di.Name[0] == comboBoxDrives.Text[0])
                                         {
-                                            if (di.IsReady && di.RootDirectory.GetFiles("*.cda").Length >= i)
+                                            if (di.IsReady)
                                             {
-                                                trackName = di.RootDirectory.GetFiles("*.cda")[i - 1].Name.Split('.')[0];
+                                                trackName = di.RootDirectory.GetFiles("*.cda").ElementAtOrDefault(i - 1)?.Name.Split('.')[0] ?? "Audio Track " + i.ToString();
                                             }
                                             else
                                                 trackName = "Audio Track " + i.ToString();
